@@ -1,0 +1,7 @@
+namespace TALTALOR.Common.Base
+{
+    public enum ChuckType
+    {
+        Ceramic = 0
+    }
+}

@@ -1,0 +1,7 @@
+namespace TALTALOR.Common.Base
+{
+    public class ComponentsInfo
+    {
+        public MachineSeries MachineSeries { get; set; } = MachineSeries.InitNull;
+    }
+}
