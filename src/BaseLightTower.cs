@@ -104,9 +104,25 @@ namespace TALTALOR.Common.Equipment
             base.CreateVariables();
         }
 
+        /// <summary>
+        /// Records the module state and shows it: Error as an alarm, Idle as idle, Busy as run;
+        /// other states leave the tower as it is.
+        /// </summary>
         public void ChangeState(CustomModuleState state)
         {
-            
+            mCurrentState = state;
+            switch (state)
+            {
+                case CustomModuleState.Error:
+                    SetLightTowerError();
+                    break;
+                case CustomModuleState.Idle:
+                    SetLightTowerIdle();
+                    break;
+                case CustomModuleState.Busy:
+                    SetLightTowerRun();
+                    break;
+            }
         }
 
         /// <summary>

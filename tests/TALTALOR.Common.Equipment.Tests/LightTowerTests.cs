@@ -124,5 +124,18 @@ namespace TALTALOR.Common.Equipment.Tests
             tower.ChangeState(OperatingModes.Manual);
             Assert.False(tower.Lit.ContainsKey(LightTowerSignal.Blue));
         }
+
+        [Fact]
+        public void ChangeState_ModuleState_ShowsAlarmLatchAndRelease()
+        {
+            RecordingLightTower tower = new RecordingLightTower("Tower6");
+
+            tower.ChangeState(CustomModuleState.Error);
+            Assert.Equal(AlarmPattern, tower.Lit);
+            tower.ChangeState(CustomModuleState.Busy);
+            Assert.Equal(Dark, tower.Lit);
+            tower.ChangeState(CustomModuleState.Idle);
+            Assert.Equal(IdlePattern, tower.Lit);
+        }
     }
 }
