@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Cimetrix.CimControlFramework.Alarms;
 using Cimetrix.CimControlFramework.Common.Commands;
-using TALTALOR.Common.Equipment;
+using Cimetrix.CimControlFramework.Data;
 
 namespace TALTALOR.Common.Equipment.Example
 {
@@ -42,7 +42,7 @@ namespace TALTALOR.Common.Equipment.Example
         {
             return new CommandProxy(() =>
             {
-                foreach (var variable in mSignalMapping.Values)
+                foreach (StatusVariable variable in mSignalMapping.Values)
                 {
                     variable.Value = false;
                 }
