@@ -47,6 +47,10 @@ namespace TALTALOR.Common.Equipment.Tests
         {
             { LightTowerSignal.Red, SignalStatus.Blink }, { LightTowerSignal.Buzzer1, SignalStatus.On }
         };
+        private static readonly Dictionary<LightTowerSignal, SignalStatus> RunPattern = new Dictionary<LightTowerSignal, SignalStatus>
+        {
+            { LightTowerSignal.Green, SignalStatus.On }
+        };
         private static readonly Dictionary<LightTowerSignal, SignalStatus> IdlePattern = new Dictionary<LightTowerSignal, SignalStatus>
         {
             { LightTowerSignal.Yellow, SignalStatus.On }
@@ -73,7 +77,7 @@ namespace TALTALOR.Common.Equipment.Tests
             tower.Lit[LightTowerSignal.White] = SignalStatus.On;
 
             tower.SetLightTowerRun();
-            Assert.Equal(new Dictionary<LightTowerSignal, SignalStatus> { { LightTowerSignal.Green, SignalStatus.On } }, tower.Lit);
+            Assert.Equal(RunPattern, tower.Lit);
             tower.SetLightTowerWarning();
             Assert.Equal(new Dictionary<LightTowerSignal, SignalStatus> { { LightTowerSignal.Yellow, SignalStatus.Blink }, { LightTowerSignal.Green, SignalStatus.On } }, tower.Lit);
             tower.SetLightTowerStatus(LightTowerStatus.SingleSMIFRun);
@@ -99,7 +103,7 @@ namespace TALTALOR.Common.Equipment.Tests
 
             tower.SetLightTowerIdle();
             tower.SetLightTowerRun();
-            Assert.Equal(new Dictionary<LightTowerSignal, SignalStatus> { { LightTowerSignal.Green, SignalStatus.On } }, tower.Lit);
+            Assert.Equal(RunPattern, tower.Lit);
         }
 
         [Fact]
