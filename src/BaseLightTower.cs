@@ -142,12 +142,17 @@ namespace TALTALOR.Common.Equipment
 
         /// <summary>
         /// Clears every signal and waits for that to finish before lighting the new pattern, so
-        /// lamps from the previous status never remain on alongside the new ones.
+        /// lamps from the previous status never remain on alongside the new ones. While Alarm is
+        /// latched, only Idle or Alarm clears the tower, so the alarm stays lit.
         /// </summary>
         public void SetLightTowerStatus(LightTowerStatus status)
         {
             Log.WriteIfEnabled(LogCategory.General, Name, string.Format("Set Light Tower to status [{0}]", status));
-            ICommandResult res = ClearAllStatus().WaitForCompletion();
+            ICommandResult res = null;
+            if (mStaus != LightTowerStatus.Alarm || status == LightTowerStatus.Idle || status == LightTowerStatus.Alarm)
+            {
+                res = ClearAllStatus().WaitForCompletion();
+            }
             switch (status)
             {
                 // Alarm does not set mStaus here; it is recorded by the check after the switch,
@@ -163,8 +168,7 @@ namespace TALTALOR.Common.Equipment
                     ChangeSignal(LightTowerSignal.Yellow, SignalStatus.On);
                     break;
                 case LightTowerStatus.Warning:
-                    // While Alarm is latched, this status leaves the tower dark because
-                    // ClearAllStatus has already run and nothing is relit.
+                    // While Alarm is latched, this status changes nothing and the alarm stays lit.
                     if (mStaus == LightTowerStatus.Alarm)
                     {
                         break;

@@ -55,7 +55,7 @@ namespace TALTALOR.Common.Equipment
 
         double ReadInput(byte id);
 
-        void ReadInput(InReg id);
+        double ReadInput(InReg id);
 
         int ReadDigitalInput(byte id);
 

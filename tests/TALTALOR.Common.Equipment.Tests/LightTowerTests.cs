@@ -42,7 +42,6 @@ namespace TALTALOR.Common.Equipment.Tests
             public override ICommandProxy AlarmSet(INotificationAlarm alarm) { return null; }
         }
 
-        private static readonly Dictionary<LightTowerSignal, SignalStatus> Dark = new Dictionary<LightTowerSignal, SignalStatus>();
         private static readonly Dictionary<LightTowerSignal, SignalStatus> AlarmPattern = new Dictionary<LightTowerSignal, SignalStatus>
         {
             { LightTowerSignal.Red, SignalStatus.Blink }, { LightTowerSignal.Buzzer1, SignalStatus.On }
@@ -94,10 +93,10 @@ namespace TALTALOR.Common.Equipment.Tests
             RecordingLightTower tower = new RecordingLightTower("Tower3");
             tower.SetLightTowerError();
 
-            foreach (LightTowerStatus status in new[] { LightTowerStatus.Warning, LightTowerStatus.Run, LightTowerStatus.SingleSMIFRun })
+            foreach (LightTowerStatus status in new[] { LightTowerStatus.Warning, LightTowerStatus.Manual, LightTowerStatus.Run, LightTowerStatus.SingleSMIFRun })
             {
                 tower.SetLightTowerStatus(status);
-                Assert.Equal(Dark, tower.Lit);
+                Assert.Equal(AlarmPattern, tower.Lit);
                 Assert.Equal(LightTowerStatus.Alarm, tower.mStaus);
             }
 
@@ -137,7 +136,7 @@ namespace TALTALOR.Common.Equipment.Tests
             tower.ChangeState(CustomModuleState.Error);
             Assert.Equal(AlarmPattern, tower.Lit);
             tower.ChangeState(CustomModuleState.Busy);
-            Assert.Equal(Dark, tower.Lit);
+            Assert.Equal(AlarmPattern, tower.Lit);
             tower.ChangeState(CustomModuleState.Idle);
             Assert.Equal(IdlePattern, tower.Lit);
         }
