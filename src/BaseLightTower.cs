@@ -148,10 +148,9 @@ namespace TALTALOR.Common.Equipment
         public void SetLightTowerStatus(LightTowerStatus status)
         {
             Log.WriteIfEnabled(LogCategory.General, Name, string.Format("Set Light Tower to status [{0}]", status));
-            ICommandResult res = null;
             if (mStaus != LightTowerStatus.Alarm || status == LightTowerStatus.Idle || status == LightTowerStatus.Alarm)
             {
-                res = ClearAllStatus().WaitForCompletion();
+                ClearAllStatus().WaitForCompletion();
             }
             switch (status)
             {
