@@ -91,7 +91,7 @@ namespace TALTALOR.Common.Equipment
 
             // Mode is built and registered directly rather than through CreateStatusVariable, so
             // it is not added to the signal mapping.
-            mMode = new StatusVariable(Name, "Mode", Cimetrix.CimControlFramework.Data.DataType.Boolean, "Control Mode.");
+            mMode = new StatusVariable(Name, "Mode", DataType.Boolean, "Control Mode.");
             // A short is stored although the variable is declared Boolean; readers of Mode should
             // expect the value 1 until it is changed.
             mMode.Value = (short)1;

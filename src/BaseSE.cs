@@ -3,6 +3,7 @@ using Cimetrix.CimControlFramework.Data;
 using Cimetrix.Library;
 using TALTALOR.Common.BaseComponents;
 using TALTALOR.Common.Logging;
+using TALTALOR.Common.Base;
 using System;
 
 namespace TALTALOR.Common.Equipment
@@ -263,14 +264,14 @@ namespace TALTALOR.Common.Equipment
         /// after base teardown has returned. The base result is ignored and Succeeded is always
         /// reported.
         /// </summary>
-        protected override Cimetrix.CimControlFramework.Common.Commands.ICommandResult PerformShutdown()
+        protected override ICommandResult PerformShutdown()
         {
-            Log.WriteIfEnabled(TALTALOR.Common.Logging.LogCategory.Inspection, Name, "PerformShutdown --->>>");
+            Log.WriteIfEnabled(LogCategory.Inspection, Name, "PerformShutdown --->>>");
             base.PerformShutdown();
 
-            SetModuleState(TALTALOR.Common.Base.CustomModuleState.Shutdown);
+            SetModuleState(CustomModuleState.Shutdown);
 
-            Log.WriteIfEnabled(TALTALOR.Common.Logging.LogCategory.Inspection, Name, "PerformShutdown ---<<<");
+            Log.WriteIfEnabled(LogCategory.Inspection, Name, "PerformShutdown ---<<<");
             return CommandResults.Succeeded;
         }
         #endregion

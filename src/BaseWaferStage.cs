@@ -16,10 +16,10 @@ namespace TALTALOR.Common.Equipment
     public abstract class BaseWaferStage : BaseComponent
     {
         /// <summary>
-        /// Left at zero until the constructor copies the configured series; the constructor throws
+        /// Left at InitNull until the constructor copies the configured series; the constructor throws
         /// before this is set if the series is InitNull.
         /// </summary>
-        protected MachineSeries machineSeries = 0;
+        protected MachineSeries machineSeries = MachineSeries.InitNull;
 
         public bool mRunRecipe { get; set; } = false;
         #region status
@@ -232,7 +232,7 @@ namespace TALTALOR.Common.Equipment
         public StatusEnum mPressureStatus;
         public StatusEnum mRobotStatus;
         public StatusEnum mPCWStatus;
-        protected Cimetrix.CimControlFramework.Data.Event mOperateStart;
+        protected Event mOperateStart;
         #endregion
 
 

@@ -35,7 +35,7 @@ namespace TALTALOR.Common.Equipment
         /// Width and height are passed by ref, so the implementation sets the image size in pixels
         /// alongside the returned buffer.
         /// </summary>
-        byte[] GetRealTimeImgDataByte(Base.ImageUsage imgUsage, ref int widthPix, ref int heightPix);
+        byte[] GetRealTimeImgDataByte(ImageUsage imgUsage, ref int widthPix, ref int heightPix);
 
         event CameraOpenedDelegate CameraOpenedEvent;
 

@@ -62,8 +62,8 @@ namespace TALTALOR.Common.Equipment
         /// <summary>
         /// The filter and mode bytes default to 0.
         /// </summary>
-        void SetMeasureMode(byte machiceNo = 1, byte filter = (byte)0,
-          byte mode = (byte)0);
+        void SetMeasureMode(byte machiceNo = 1, byte filter = 0,
+          byte mode = 0);
         double[] GetStressData();
         void DataCollectionOperation(string opCode);
     }
